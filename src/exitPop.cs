@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class exitPop : MonoBehaviour {
+
+	void Awake () {
+		Debug.Log ("--- exitPop Awake----");
+		// Survives scene loads but starts hidden until something activates it.
+		DontDestroyOnLoad(transform.gameObject);
+		transform.gameObject.SetActive(false);
+	}
+	
+	void Start () {
+	
+	}
+
+	void Update () {
+	}
+}
