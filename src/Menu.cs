@@ -167,6 +167,7 @@ public class Menu : MonoBehaviour {
 		yield return new WaitForSeconds(0.02f);
 		iTween.MoveFrom (noadsbtn, iTween.Hash ("y", -8 ,"time", 0.3 ,"delay", 0.02, "easetype", iTween.EaseType.easeOutBack));
 		noadsbtn.SetActive (true);
+		checkLocks();
 	}
 
 	void fadeOutShadow(){

@@ -109,7 +109,7 @@ public class OnMouseDownFun : MonoBehaviour {
 			gameConfigs.moreGames();
 		}
 		if(this.name=="noadsbtn" && !WebViewTest.ismoreGamesShowing)
-		{GoogleIAB.purchaseProduct("com.integer.pixelboymultiplayer.noads", "payload that gets stored and returned");
+		{GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[0], "payload that gets stored and returned");
 		onTimeclick=true;}
 		if(this.name=="LeaderBT" && !WebViewTest.ismoreGamesShowing)
 		{
