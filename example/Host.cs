@@ -42,7 +42,6 @@ public static class Host
 		Engine.Reset();
 		GoogleIAB.reset();
 		PlayGameServices.reset();
-		GPGMultiplayer.leaveRoom();
 		WebViewTest.ismoreGamesShowing = GSConfig.isSignG = Menu.IsSinglePlayer = GUI_Menu.Gamestarted = PlayerController.RestrictTap = false;
 		PlayerCollision.Score = 0;
 		Engine.SceneLoader = Build;

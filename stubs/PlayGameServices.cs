@@ -16,10 +16,11 @@ public static class PlayGameServices
 	static readonly Dictionary<string, List<long>> scores = new Dictionary<string, List<long>>();
 	static readonly List<string> achievements = new List<string>();
 
-	/// <summary>Signs out and forgets scores and achievements, for a fresh run.</summary>
+	/// <summary>Signs out, leaves the room and forgets scores and achievements, for a fresh run.</summary>
 	public static void reset()
 	{
 		signedIn = false;
+		GPGMultiplayer.room = null;
 		scores.Clear();
 		achievements.Clear();
 		GPGManager.authenticationSucceededEvent = null;
@@ -61,7 +62,7 @@ public class GPGRoom { }
 
 public static class GPGMultiplayer
 {
-	static GPGRoom room;
+	internal static GPGRoom room;
 
 	public static void showPlayerSelector(int minOpponents, int maxOpponents, int variant) { Debug.Log("GPGMultiplayer shows the player selector"); }
 	public static void showInvitationInbox() { Debug.Log("GPGMultiplayer shows the invitation inbox"); }

@@ -24,6 +24,8 @@ public class MenuTests : SceneTest
 		Host.Play("Menu", "Sound_On");
 		Assert.True(SoundManager.Instance.IsMute && BGSoundManager.Instance.IsMute);
 		Assert.True(Shown("Soundoff") && !Shown("Soundon"));
+		SoundManager.Instance.PlayAudioClip(AllSounds.Instance.OtherSounds[1]);
+		Assert.DoesNotContain("OtherSound1", Printed);
 		Host.Steps("Sound_Off");
 		Assert.False(SoundManager.Instance.IsMute || BGSoundManager.Instance.IsMute);
 		Assert.True(Shown("Soundon") && !Shown("Soundoff"));
