@@ -29,15 +29,15 @@ public GUIStyle username_style;
             Application.LoadLevel("store");
 
         }
-        if (GUI.Button(new Rect(200, 600, 200, 100), "Whatsapp"))
+        if (GUI.Button(new Rect(200, 600, 200, 100), "Whatsapp") && gameConfigs.mee)
         {
             gameConfigs.mee.shareWhatsapp("I am Playing this game http://share.example/pixelboy/wa/");
         }
-        if (GUI.Button(new Rect(10, 600, 150, 100), "Twitter"))
+        if (GUI.Button(new Rect(10, 600, 150, 100), "Twitter") && gameConfigs.mee)
         {
             gameConfigs.mee.shareTwitter("I am Playing this game http://share.example/pixelboy/tw/");
         }
-        if (GUI.Button(new Rect(10, 700, 150, 100), "FB Messenger"))
+        if (GUI.Button(new Rect(10, 700, 150, 100), "FB Messenger") && gameConfigs.mee)
         {
             gameConfigs.mee.shareFBMessenger ("I am Playing this game http://share.example/pixelboy/fm/");
         }

@@ -92,15 +92,15 @@ public class OnMouseDownFun : MonoBehaviour {
 		if(this.name=="FbBtn" && !WebViewTest.ismoreGamesShowing)	
 		{GameConfigs2015.shareNew();}
 		
-		if(this.name=="TwitterBtn" && !WebViewTest.ismoreGamesShowing)
+		if(this.name=="TwitterBtn" && !WebViewTest.ismoreGamesShowing && gameConfigs.mee)
 		{
 			gameConfigs.mee.shareTwitter("I am Playing Pixel Boy Multiplayer, Try Here; http://share.example/runpix/tw/");
 		}
-		if(this.name=="WhtsupBtn" && !WebViewTest.ismoreGamesShowing)
+		if(this.name=="WhtsupBtn" && !WebViewTest.ismoreGamesShowing && gameConfigs.mee)
 		{
 			gameConfigs.mee.shareWhatsapp("I am Playing Pixel Boy Multiplayer, Try Here; http://share.example/runpix/wa/");
 		}
-		if(this.name=="FBMessaner" && !WebViewTest.ismoreGamesShowing)
+		if(this.name=="FBMessaner" && !WebViewTest.ismoreGamesShowing && gameConfigs.mee)
 		{
 			gameConfigs.mee.shareFBMessenger("I am Playing Pixel Boy Multiplayer, Try Here; http://share.example/runpix/fm/");
 		}

@@ -166,6 +166,12 @@ public class MenuTests : SceneTest
 		Assert.True(WebViewTest.ismoreGamesShowing);
 		Assert.False(Shown("Settings_PopUp"));
 		Assert.False(SoundManager.Instance.IsMute);
+
+		// Without the ads and sharing configuration, the share buttons do nothing.
+		Host.Start("Menu");
+		gameConfigs.mee = null;
+		Host.Steps("TwitterBtn", "WhtsupBtn", "FBMessaner", "SettingsBT");
+		Assert.True(Shown("Settings_PopUp"));
 	}
 
 	[Fact]

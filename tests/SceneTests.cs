@@ -222,5 +222,11 @@ public class SceneTests : SceneTest
 		Assert.Contains("Share on Facebook", Printed);
 		Assert.Equal("store", Level);
 		Assert.Contains("no scene named store", Printed);
+
+		// Opened without the ads and sharing configuration, the share buttons do nothing.
+		Host.Start("Menu1");
+		gameConfigs.mee = null;
+		Host.Steps("gui:Whatsapp", "gui:Twitter", "gui:FB Messenger", "gui:Go Store");
+		Assert.Equal("store", Level);
 	}
 }
