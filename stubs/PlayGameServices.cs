@@ -1,6 +1,6 @@
 // Stand-in for the Play Games plug-in (PlayGameServices, GPGManager, GPGMultiplayer); there is no
-// sign-in service or game server here. Sign-in always succeeds, scores and achievements are kept
-// in memory, and a quick match waits in a room that no opponent ever joins.
+// sign-in service or game server here. Sign-in always succeeds, scores are kept in memory,
+// unlocked achievements are printed, and a quick match waits in a room that no opponent ever joins.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -14,15 +14,13 @@ public static class PlayGameServices
 {
 	static bool signedIn;
 	static readonly Dictionary<string, List<long>> scores = new Dictionary<string, List<long>>();
-	static readonly List<string> achievements = new List<string>();
 
-	/// <summary>Signs out, leaves the room and forgets scores and achievements, for a fresh run.</summary>
+	/// <summary>Signs out, leaves the room and forgets scores, for a fresh run.</summary>
 	public static void reset()
 	{
 		signedIn = false;
 		GPGMultiplayer.room = null;
 		scores.Clear();
-		achievements.Clear();
 		GPGManager.authenticationSucceededEvent = null;
 	}
 
@@ -53,7 +51,6 @@ public static class PlayGameServices
 
 	public static void unlockAchievement(string achievementId, bool showsCompletionNotification)
 	{
-		achievements.Add(achievementId);
 		Debug.Log("Achievement unlocked " + achievementId);
 	}
 }
