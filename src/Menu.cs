@@ -247,7 +247,7 @@ public class Menu : MonoBehaviour {
 		moveRange = 0;
 		CharList.transform.localPosition = new Vector3(moveRange, CharList.transform.localPosition.y , CharList.transform.localPosition.z );
 		charRotAngle = 0;
-		Quaternion rot; rot = new Quaternion();rot.eulerAngles = new Vector3(0, 0, 0);
+		Quaternion rot = Quaternion.identity;
 		character1.transform.localRotation = rot;
 		character2.transform.localRotation = rot;
 		character3.transform.localRotation = rot;
@@ -261,7 +261,7 @@ public class Menu : MonoBehaviour {
 
 	public IEnumerator charMove(int moveCase){
 		yield return new WaitForSeconds(0);
-		Quaternion rot; rot = new Quaternion();rot.eulerAngles = new Vector3(0, 0, 0);
+		Quaternion rot = Quaternion.identity;
 		if (moveCase == 1) {
 			if (moveRange > -moveLength*3) {
 				charRotAngle = 0;
@@ -312,22 +312,22 @@ public class Menu : MonoBehaviour {
 			iTween.MoveTo (LeftArrow, iTween.Hash ("x", -2.7f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack));
 			iTween.MoveTo (RightArrow, iTween.Hash ("x", 2.7f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack));
 		}
-		int charIndex = (int)moveRange / (int)moveLength*-1;
+		int charIndex = moveRange / moveLength*-1;
 		PlayerPrefs.SetInt("charIndex",charIndex);
 		Debug.Log("---charIndex::" + charIndex + "::" + moveRange + "::moveLength::" + moveLength);
 		if(charIndex == 0){
 			CharName.text = "Luigi";
 		} else if(charIndex == 1){
 			CharName.text = "Brock";
-			buyAmount.text = string.Empty + 500;
+			buyAmount.text = "500";
 			thisPlayerPrice = 500;
 		}else if(charIndex == 2){
 			CharName.text = "Pixie Charlie";
-			buyAmount.text = string.Empty + 1000;
+			buyAmount.text = "1000";
 			thisPlayerPrice = 1000;
 		}else if(charIndex == 3){
 			CharName.text = "Bruce Wui";
-			buyAmount.text = string.Empty + 2000;
+			buyAmount.text = "2000";
 			thisPlayerPrice = 2000;
 		}
 		iTween.Stop(CharList);
