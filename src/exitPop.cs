@@ -5,8 +5,8 @@ public class exitPop : MonoBehaviour {
 	void Awake () {
 		Debug.Log ("--- exitPop Awake----");
 		// Survives scene loads but starts hidden until something activates it.
-		DontDestroyOnLoad(transform.gameObject);
-		transform.gameObject.SetActive(false);
+		DontDestroyOnLoad(gameObject);
+		gameObject.SetActive(false);
 	}
 	
 	void Start () {

@@ -9,6 +9,6 @@ public class rotateBomb : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Adds 3 degrees per axis every frame, so spin speed follows frame rate.
-		transform.gameObject.transform.Rotate(new Vector3 (3, 3, 3));
+		transform.Rotate(new Vector3 (3, 3, 3));
 	}
 }

@@ -19,7 +19,7 @@ public class rotateCoins : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(!scaleInOut) {
-			transform.gameObject.transform.Rotate(new Vector3 (0,(speed * -1), 0 ));
+			transform.Rotate(new Vector3 (0, -speed, 0 ));
 		}
 	}
 	
