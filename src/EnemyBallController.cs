@@ -49,8 +49,7 @@ public class EnemyBallController : MonoBehaviour {
 		// not depend on frame rate.
 		if(Is_PlayerMove && Is_Turn && Menu.IsSinglePlayer)  {
 			
-			Vector3 Movement = new Vector3 (0, 0, 1);
-			transform.Translate (Movement * Time.deltaTime  * Player_Speed);
+			transform.Translate (Vector3.forward * Time.deltaTime  * Player_Speed);
 			
 		}
 
