@@ -68,7 +68,7 @@ public static string[] allSkus = {
 	void queryInventorySucceededEvent( List<GooglePurchase> purchases, List<GoogleSkuInfo> skus )
 	{
 		storeProducts = skus;
-		Debug.Log ( string.Format( "queryInventorySucceededEvent.==" ));
+		Debug.Log ( "queryInventorySucceededEvent.==" );
 		
 		Prime31.Utils.logObject( purchases );
 		Prime31.Utils.logObject( skus );

@@ -134,7 +134,6 @@ public class OnMouseDownFun : MonoBehaviour {
 		{
 			if(!Menu.IsSinglePlayer)
 			{
-				int index=PlayerPrefs.GetInt("playerIndex",0);
 				Application.LoadLevel("MultiplayerDemoScene");
 			}
 			if(Menu.IsSinglePlayer)
