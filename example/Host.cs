@@ -42,7 +42,7 @@ public static class Host
 		Engine.Reset();
 		GoogleIAB.reset();
 		PlayGameServices.reset();
-		WebViewTest.ismoreGamesShowing = GSConfig.isSignG = Menu.IsSinglePlayer = GUI_Menu.Gamestarted = PlayerController.RestrictTap = false;
+		WebViewTest.ismoreGamesShowing = GSConfig.isSignedIn = Menu.IsSinglePlayer = GUI_Menu.Gamestarted = PlayerController.RestrictTap = false;
 		PlayerCollision.Score = 0;
 		Engine.SceneLoader = Build;
 		Add<AllSounds>("AllSounds", s => { s.BGSounds = Clips("BGSound", 3); s.OtherSounds = Clips("OtherSound", 6); });

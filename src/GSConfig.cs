@@ -6,7 +6,7 @@ using UnityEngine.SocialPlatforms;
 /// other screens.
 /// </summary>
 public class GSConfig : MonoBehaviour {
-	public static bool isSignG ;
+	public static bool isSignedIn ;
 
 	public static string LB_1 = "YOUR_LEADERBOARD_ID" ;
     public static string ACH_1 = "YOUR_ACHIEVEMENT_ID_1";
@@ -47,11 +47,11 @@ public class GSConfig : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only sets isSignG to true; nothing in this class ever sets it back to false.
+	/// Only sets isSignedIn to true; nothing in this class ever sets it back to false.
 	/// </summary>
 	void authenticationSucceededEvent( string param)
 	{
-		isSignG = true;
+		isSignedIn = true;
 	}
 
     /// <summary>

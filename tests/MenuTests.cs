@@ -133,7 +133,7 @@ public class MenuTests : SceneTest
 	public void LeaderboardSignsInFirstThenShows()
 	{
 		Host.Play("Menu", "LeaderBT");
-		Assert.True(GSConfig.isSignG);
+		Assert.True(GSConfig.isSignedIn);
 		Assert.DoesNotContain("Leaderboard", Printed);
 		Host.Steps("LeaderBT");
 		Assert.Contains("Leaderboard " + GSConfig.LB_1, Printed);
